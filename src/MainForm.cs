@@ -56,7 +56,7 @@ namespace FineMarker
                 {
                     WindowStyle = ProcessWindowStyle.Hidden,
                     FileName = CPP_COMPILER,
-                    Arguments = "-m32 \"" + test_file + "\" -o temp\\" + test_exe + ".exe"
+                    Arguments = "-m32 \"" + test_file + "\" -o " + Path.Combine("temp", test_exe + ".exe")
                 }
             };
             p.Start();
@@ -195,7 +195,7 @@ namespace FineMarker
                     RedirectStandardInput = true,
                     RedirectStandardOutput = true,
                     CreateNoWindow = true,
-                    FileName = "temp\\" + test_exe + ".exe",
+                    FileName = Path.Combine("temp", test_exe + ".exe"),
                 }
             };
 
