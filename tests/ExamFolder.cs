@@ -24,7 +24,7 @@ namespace FineMarker.Tests
         static readonly string stubs = AppDomain.CurrentDomain.BaseDirectory;
         readonly string previous = Environment.CurrentDirectory;
         public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
-        /// <summary>Texts of the dialogs that were answered.</summary>
+        /// <summary>Titles of the dialogs that were answered.</summary>
         public readonly List<string> Dialogs = new List<string>();
         readonly Timer answer = new Timer { Interval = 100 };
 
@@ -46,7 +46,7 @@ namespace FineMarker.Tests
                 foreach (Form dialog in Application.OpenForms)
                     if (dialog.Modal)
                     {
-                        Dialogs.Add(dialog.Text + ": " + string.Join(" ", Controls(dialog)));
+                        Dialogs.Add(dialog.Text);
                         if (dialog.AcceptButton != null) dialog.AcceptButton.PerformClick(); else dialog.Close();
                         break;
                     }
@@ -54,16 +54,7 @@ namespace FineMarker.Tests
             answer.Start();
         }
 
-        static IEnumerable<string> Controls(Control parent)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                yield return control.Text;
-                foreach (string text in Controls(control)) yield return text;
-            }
-        }
-
-        public static void Link(string target, string name)
+        static void Link(string target, string name)
         {
             Process.Start("ln", $"-s \"{target}\" \"{name}\"").WaitForExit();
         }
