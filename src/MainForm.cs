@@ -214,9 +214,10 @@ namespace FineMarker
                     p.StandardInput.Flush();
                 }
             }
-            // An extra empty line is sent after the input file.
+            // An extra empty line is sent after the input file, then the input is closed so a
+            // program that reads until end of input can finish.
             p.StandardInput.WriteLine();
-            p.StandardInput.Flush();
+            p.StandardInput.Close();
 
             // The program gets about one second (1000 sleeps of 1 ms, longer if Sleep rounds up)
             // before it is killed.

@@ -74,6 +74,9 @@ namespace FineMarker.Tests
                     Executable("temp/fake.exe", $"#!/bin/sh\nread a; read b\necho '{output}'\n");
                     Assert.Equal(score, (int)ExamFolder.Call(form, "Test_RunCase", 1));
                 }
+                // A program that reads until its input ends is graded on what it then prints.
+                Executable("temp/fake.exe", "#!/bin/sh\ncat > /dev/null\necho 'Tong = 7'\n");
+                Assert.Equal(100, (int)ExamFolder.Call(form, "Test_RunCase", 1));
                 Assert.Equal(-1, (int)ExamFolder.Call(form, "Test_RunCase", 3));
             }
         }
