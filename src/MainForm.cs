@@ -297,6 +297,7 @@ namespace FineMarker
             else
             {
                 backgroundTester.ReportProgress(3, "    Xảy ra lỗi biên dịch, hãy sửa lại bài làm");
+                mark[current] = 0;
                 test_result = "0 điểm - bài nộp có lỗi khi dịch";
             }
             backgroundTester.ReportProgress(4, $"=== CHẤM XONG, KẾT QUẢ: {(int)mark[current]}/100 === ");
@@ -313,6 +314,12 @@ namespace FineMarker
 
         private void BackgroundTester_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // Grading that threw scores 0, and the error is shown and logged as its result.
+            if (e.Error != null)
+            {
+                mark[current] = 0;
+                test_result = "0 điểm - lỗi khi chấm bài: " + e.Error.Message;
+            }
             switch (current)
             {
                 case 1: label1.Text = test_result; break;

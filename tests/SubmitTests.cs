@@ -22,9 +22,8 @@ namespace FineMarker.Tests
             File.WriteAllText(file, source);
             ExamFolder.Get<OpenFileDialog>(form, "dialogSubmit").FileName = file;
             ExamFolder.Get<Button>(form, "btnSubmit" + problem).PerformClick();
-            Label label = ExamFolder.Get<Label>(form, "label" + problem);
-            ExamFolder.Pump(() => !label.Text.StartsWith("Trạng thái"));
-            return label.Text;
+            ExamFolder.Pump(() => !ExamFolder.Get<BackgroundWorker>(form, "backgroundTester").IsBusy);
+            return ExamFolder.Get<Label>(form, "label" + problem).Text;
         }
 
         static void Executable(string path, string text)
@@ -51,12 +50,20 @@ namespace FineMarker.Tests
                     catch (IOException) { return false; }
                 });
                 Assert.Equal("Điểm tổng: 3.1", ExamFolder.Get<Label>(form, "labelScore").Text);
+                // A resubmission that does not compile scores 0 in place of the earlier mark.
+                Assert.Equal("0 điểm - bài nộp có lỗi khi dịch", Submit(exam, form, 1, Broken));
+                Assert.Equal("Điểm tổng: 0.1", ExamFolder.Get<Label>(form, "labelScore").Text);
+                // Grading that fails, here because the compiler is gone, is not shown as the earlier result.
+                File.Delete("cpp/bin/g++.exe");
+                Assert.StartsWith("0 điểm - lỗi khi chấm", Submit(exam, form, 3, Correct));
+                Assert.Equal("Điểm tổng: 0", ExamFolder.Get<Label>(form, "labelScore").Text);
 
                 ExamFolder.Set(form, "working", false);
                 form.Close();
                 string log = File.ReadAllText(@"temp\finemarker2d.log");
                 Assert.Contains("Chấm bài " + Path.Combine(exam.Path, "bai1.cpp") + ", KQ: Kết quả: 100/100 điểm", log);
-                Assert.EndsWith("Điểm tổng: 3.1 / 10\n", log);
+                Assert.Contains("Điểm tổng: 3.1 / 10\n", log);
+                Assert.EndsWith("Điểm tổng: 0 / 10\n", log);
             }
         }
 
