@@ -429,7 +429,7 @@ namespace FineMarker
             }
 
             /* locate the IDE next to the compiler */
-            CPP_IDE = CPP_COMPILER.Replace(@"MinGW64\bin\g++.exe", "devcpp.exe");
+            CPP_IDE = CPP_COMPILER.Replace(@"MinGW64\bin\g++.exe", "devcpp.exe").Replace(@"bin\g++.exe", "devcpp.exe");
 
             /* login if the registry key is missing */
             if (Registry.CurrentUser.OpenSubKey(Program.SUBKEY) == null)

@@ -111,9 +111,8 @@ namespace FineMarker.Tests
             {
                 ExamFolder.Login();
                 MainForm form = ExamFolder.Start();
-                // Stands in for the devcpp.exe that Load_Data takes beside a chosen Dev-C++ folder's g++.
-                Executable("ide", "#!/bin/sh\necho \"$1\" >> reviewed.txt\n");
-                ExamFolder.Set(form, "CPP_IDE", Path.Combine(exam.Path, "ide"));
+                // Stands in for the IDE that Load_Data locates beside the bundled cpp\bin\g++.exe.
+                Executable("cpp/devcpp.exe", "#!/bin/sh\necho \"$1\" >> reviewed.txt\n");
                 Button review = ExamFolder.Get<Button>(form, "btnReview1");
 
                 review.PerformClick();
