@@ -97,7 +97,7 @@ namespace FineMarker
         {
             // The archive is reopened on every call. The method returns false when no entry has
             // exactly the name fromfile.
-            using (FileStream fileStream = System.IO.File.Open("FineMarker.QB", FileMode.Open))
+            using (FileStream fileStream = File.Open("FineMarker.QB", FileMode.Open))
             {
                 using (Archive archive = new Archive(fileStream))
                 {
@@ -154,7 +154,7 @@ namespace FineMarker
         }
 
         // Collected output of the tested program.
-        System.Text.StringBuilder testCaseOutput = new System.Text.StringBuilder();
+        StringBuilder testCaseOutput = new StringBuilder();
 
         /// <summary>
         /// A null Data marks the end of the redirected stream and adds nothing. Every other line is
