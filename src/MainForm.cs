@@ -23,7 +23,7 @@ namespace FineMarker
         string student_name, student_id, student_class, student_exam;
         /// <summary>
         /// Slots 1 to 4 hold the four exam problems and slot 0 is never used. The same indexing
-        /// applies to code, mark, heso and pdf.
+        /// applies to code, mark, heso and pdfToExtract.
         /// </summary>
         string[] data = new string[5];
         string[] code = new string[5];
@@ -37,7 +37,7 @@ namespace FineMarker
         /// <summary>
         /// A true entry means the problem PDF has not yet been extracted into temp.
         /// </summary>
-        bool[] pdf = new bool[5] { false, true, true, true, true };
+        bool[] pdfToExtract = new bool[5] { false, true, true, true, true };
         int current;
         DateTime beginTime;
         bool working = false;
@@ -485,25 +485,25 @@ namespace FineMarker
         {
             // After a successful extraction the flag turns false, so later clicks reopen the file
             // already in temp. A failed extraction leaves it true so the next click tries again.
-            if (pdf[1]) pdf[1] = !extract("data/" + data[1] + ".pdf", @"temp\1.pdf");
+            if (pdfToExtract[1]) pdfToExtract[1] = !extract("data/" + data[1] + ".pdf", @"temp\1.pdf");
             Process.Start(@"temp\1.pdf");
         }
 
         private void BtnExam2_Click(object sender, EventArgs e)
         {
-            if (pdf[2]) pdf[2] = !extract("data/" + data[2] + ".pdf", @"temp\2.pdf");
+            if (pdfToExtract[2]) pdfToExtract[2] = !extract("data/" + data[2] + ".pdf", @"temp\2.pdf");
             Process.Start(@"temp\2.pdf");
         }
 
         private void BtnExam3_Click(object sender, EventArgs e)
         {
-            if (pdf[3]) pdf[3] = !extract("data/" + data[3] + ".pdf", @"temp\3.pdf");
+            if (pdfToExtract[3]) pdfToExtract[3] = !extract("data/" + data[3] + ".pdf", @"temp\3.pdf");
             Process.Start(@"temp\3.pdf");
         }
 
         private void BtnExam4_Click(object sender, EventArgs e)
         {
-            if (pdf[4]) pdf[4] = !extract("data/" + data[4] + ".pdf", @"temp\4.pdf");
+            if (pdfToExtract[4]) pdfToExtract[4] = !extract("data/" + data[4] + ".pdf", @"temp\4.pdf");
             Process.Start(@"temp\4.pdf");
         }
 
