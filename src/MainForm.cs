@@ -127,29 +127,29 @@ namespace FineMarker
 
         /**************************************** TESTING ***********************************/
         /* So sánh kết quả 2 chuỗi, bỏ qua khoảng trắng */
-        private static bool Result90(string result, string output)
+        private static bool Result90(string output, string expected)
         {
-            string s1 = Regex.Replace(result, @"\s", "");
-            string s2 = Regex.Replace(output, @"\s", "");
+            string s1 = Regex.Replace(output, @"\s", "");
+            string s2 = Regex.Replace(expected, @"\s", "");
             return s1.Equals(s2);
         }
 
         /* So sánh kết quả 2 chuỗi, bỏ qua khoảng trắng và chữ hoa/thường */
-        private static bool Result80(string result, string output)
+        private static bool Result80(string output, string expected)
         {
-            string s1 = Regex.Replace(result, @"\s", "").ToUpper();
-            string s2 = Regex.Replace(output, @"\s", "").ToUpper();
+            string s1 = Regex.Replace(output, @"\s", "").ToUpper();
+            string s2 = Regex.Replace(expected, @"\s", "").ToUpper();
             return s1.Equals(s2);
         }
 
         /* So sánh kết quả 2 chuỗi, chỉ xét chữ số */
-        private static bool Result60(string result, string output)
+        private static bool Result60(string output, string expected)
         {
-            string s1 = Regex.Replace(result, @"\D", "");
-            // An expected output with no digits never matches. Without this, any two digit-free
+            string s1 = Regex.Replace(output, @"\D", "");
+            // An output with no digits never matches. Without this, any two digit-free
             // outputs would count as equal.
             if (string.IsNullOrEmpty(s1)) return false;
-            string s2 = Regex.Replace(output, @"\D", "");
+            string s2 = Regex.Replace(expected, @"\D", "");
             return s1.Equals(s2);
         }
 
@@ -205,7 +205,7 @@ namespace FineMarker
             p.Start();
             p.BeginOutputReadLine();
 
-            string testCaseInput, testCaseResult, testCaseOutputValue;
+            string testCaseInput, testCaseExpected, testCaseOutputValue;
             using (StreamReader sr = new StreamReader(tempInput))
             {
                 while ((testCaseInput = sr.ReadLine()) != null)
@@ -236,26 +236,26 @@ namespace FineMarker
 
             using (StreamReader sr = new StreamReader(tempOutput))
             {
-                testCaseResult = sr.ReadToEnd();
+                testCaseExpected = sr.ReadToEnd();
             }
             // The captured output always ends with a newline because each line goes through
             // AppendLine. The expected text is given one too, so the exact comparison is not lost
             // on a missing final newline.
-            if (!testCaseResult.EndsWith(Environment.NewLine)) testCaseResult += Environment.NewLine;
+            if (!testCaseExpected.EndsWith(Environment.NewLine)) testCaseExpected += Environment.NewLine;
 
             // Checks run from strictest to loosest. test_result is set before each check so it
             // holds the label of whichever level returns.
             test_result = "Hoàn toàn chính xác";
-            if (testCaseOutputValue.Equals(testCaseResult)) return 100;  // full score if all are equal
+            if (testCaseOutputValue.Equals(testCaseExpected)) return 100;  // full score if all are equal
 
             test_result = "Đúng nhưng vài sai sót nhỏ về trình bày";
-            if (Result90(testCaseOutputValue, testCaseResult)) return 90; // 90% if equal with no spaces and \n
+            if (Result90(testCaseOutputValue, testCaseExpected)) return 90; // 90% if equal with no spaces and \n
 
             test_result = "Đúng nhưng viết thông báo không chính xác";
-            if (Result80(testCaseOutputValue, testCaseResult)) return 80; // 80% if equal with no spaces, \n and ignore case (UPPER)
+            if (Result80(testCaseOutputValue, testCaseExpected)) return 80; // 80% if equal with no spaces, \n and ignore case (UPPER)
 
             test_result = "Đúng nhưng lỗi trình bày màn hình";
-            if (Result60(testCaseOutputValue, testCaseResult)) return 60; // 60% if equal on numeric only
+            if (Result60(testCaseOutputValue, testCaseExpected)) return 60; // 60% if equal on numeric only
 
             test_result = "Kết quả sai hoặc hết thời gian chạy";
             return 5; // else only for effort
