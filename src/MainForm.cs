@@ -308,8 +308,7 @@ namespace FineMarker
         /// </summary>
         private void BackgroundTester_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
-            string testResult = e.UserState as string;
-            logArea.AppendText(testResult + Environment.NewLine);
+            logArea.AppendText(e.UserState + Environment.NewLine);
         }
 
         private void BackgroundTester_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
